@@ -14,6 +14,9 @@ namespace Gadgeteer.Modules
     {
         public partial class GroveExpansion : Module
         {
+            private GT.Socket socket;
+            private GTI.Serial serial;
+
             /// <summary>
             /// Claims the socket before anything else, because every interface built here, the
             /// serial link included, is tied to this socket and passes this module as its owner.
